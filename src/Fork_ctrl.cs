@@ -1,0 +1,77 @@
+/// <summary>
+/// Moves the fork up and down. Each direction moves only while its limit check reads ON.
+/// </summary>
+public class Fork_ctrl : UnityEngine.MonoBehaviour
+{
+	public UP_ForkCheck up_forkCheck;
+
+	public DOWN_ForkCheck down_forkCheck;
+
+	private bool Up_What;
+
+	private bool Down_What;
+
+	public Fork_ctrl()
+	{
+	}
+
+	/// <summary>
+	/// One-off step of 0.01, larger than the 0.007 held step.
+	/// </summary>
+	private void Down_Lift()
+	{
+		if (down_forkCheck == DOWN_ForkCheck.Fork_DOWN_ON)
+		{
+			base.transform.Translate(0f, -0.01f, 0f);
+		}
+	}
+
+	private void Down_No()
+	{
+		Down_What = false;
+	}
+
+	private void Down_Yes()
+	{
+		Down_What = true;
+	}
+
+	/// <summary>
+	/// If both flags are set, +0.007 and -0.007 cancel to zero movement.
+	/// </summary>
+	private void FixedUpdate()
+	{
+		if (Up_What && up_forkCheck == UP_ForkCheck.Fork_UP_ON)
+		{
+			base.transform.Translate(0f, 0.007f, 0f);
+		}
+		if (Down_What && down_forkCheck == DOWN_ForkCheck.Fork_DOWN_ON)
+		{
+			base.transform.Translate(0f, -0.007f, 0f);
+		}
+	}
+
+	private void Start()
+	{
+		Up_What = false;
+		Down_What = false;
+	}
+
+	private void Up_Lift()
+	{
+		if (up_forkCheck == UP_ForkCheck.Fork_UP_ON)
+		{
+			base.transform.Translate(0f, 0.01f, 0f);
+		}
+	}
+
+	private void Up_No()
+	{
+		Up_What = false;
+	}
+
+	private void Up_Yes()
+	{
+		Up_What = true;
+	}
+}

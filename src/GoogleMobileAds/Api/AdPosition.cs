@@ -1,0 +1,9 @@
+namespace GoogleMobileAds.Api {
+	/// <summary>
+	/// Screen edge where the banner is anchored.
+	/// </summary>
+	public enum AdPosition {
+		Top,
+		Bottom
+	}
+}

@@ -1,0 +1,12 @@
+public class Props_manager : UnityEngine.MonoBehaviour
+{
+	public Props_manager()
+	{
+	}
+
+	private void Awake()
+	{
+		// Needs a Rigidbody on the same object. Lowers its center of mass by 0.1.
+		base.rigidbody.centerOfMass = new UnityEngine.Vector3(0f, -0.1f, 0f);
+	}
+}
