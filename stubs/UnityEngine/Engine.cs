@@ -9,7 +9,7 @@ namespace UnityEngine {
 	/// The host side: scenes registered by name, loaded whole, and run a frame of 0.02 s at a time.
 	/// </summary>
 	public static class Engine {
-		public const float FrameTime = 0.02f;
+		const float FrameTime = 0.02f;
 
 		internal static readonly List<GameObject> objects = new List<GameObject>();
 		internal static bool loading;
@@ -110,8 +110,7 @@ namespace UnityEngine {
 		Began,
 		Moved,
 		Stationary,
-		Ended,
-		Canceled
+		Ended
 	}
 
 	public struct Touch {
