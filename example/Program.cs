@@ -8,11 +8,9 @@ Scenes.Register();
 Engine.Load("Title");
 string line;
 while (!Engine.quit && (line = Console.ReadLine()) != null) {
-	if (line.Split('#')[0].Trim().Length == 0) {
-		continue;
+	if (Scenes.Play(line)) {
+		Console.WriteLine(Status());
 	}
-	Scenes.Play(line);
-	Console.WriteLine(Status());
 }
 if (Engine.quit) {
 	Console.WriteLine("Application.Quit: the game has ended.");

@@ -19,12 +19,16 @@ public static class Scenes {
 
 	/// <summary>
 	/// One input line: an optional frame count (default 1), then touches as "Phase x y"; "#"
-	/// starts a comment. The touches are held for every frame of the line.
+	/// starts a comment. The touches are held for every frame of the line. A line with nothing
+	/// but a comment runs no frame and returns false.
 	/// </summary>
-	public static void Play(string line) {
+	public static bool Play(string line) {
 		string[] words = line.Split('#')[0].Split(' ', StringSplitOptions.RemoveEmptyEntries);
+		if (words.Length == 0) {
+			return false;
+		}
 		int frames = 1, i = 0;
-		if (words.Length > 0 && int.TryParse(words[0], out int count)) {
+		if (int.TryParse(words[0], out int count)) {
 			frames = count;
 			i = 1;
 		}
@@ -38,6 +42,7 @@ public static class Scenes {
 		for (int f = 0; f < frames && !Engine.quit; f++) {
 			Engine.Frame(touches.ToArray());
 		}
+		return true;
 	}
 
 	static void BuildTitle() {
