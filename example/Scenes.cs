@@ -12,6 +12,11 @@ using UnityEngine;
 public static class Scenes {
 	public const string Game = "ForkLift_Simulator_Game";
 
+	/// <summary>
+	/// The ids of the fingers that the last line left down, in its order.
+	/// </summary>
+	static List<int> fingers = new List<int>();
+
 	public static void Register() {
 		Engine.Register("Title", BuildTitle);
 		Engine.Register(Game, BuildGame);
@@ -19,8 +24,8 @@ public static class Scenes {
 
 	/// <summary>
 	/// One input line: an optional frame count (default 1), then touches as "Phase x y"; "#"
-	/// starts a comment. The touches are held for every frame of the line. A line with nothing
-	/// but a comment runs no frame and returns false.
+	/// starts a comment. The touches are all the fingers down, held for every frame of the line. A
+	/// line with nothing but a comment runs no frame and returns false.
 	/// </summary>
 	public static bool Play(string line) {
 		string[] words = line.Split('#')[0].Split(' ', StringSplitOptions.RemoveEmptyEntries);
@@ -32,10 +37,29 @@ public static class Scenes {
 			frames = count;
 			i = 1;
 		}
+		// As in Unity, a finger keeps its id while it is down: a line's touches other than Began are
+		// the last line's fingers in turn, and a new touch takes the lowest id that is free.
+		List<int> held = fingers, taken = new List<int>();
+		fingers = new List<int>();
+		int next = 0;
 		List<Touch> touches = new List<Touch>();
 		for (; i + 2 < words.Length; i += 3) {
+			TouchPhase phase = Enum.Parse<TouchPhase>(words[i]);
+			int id = 0;
+			if (phase != TouchPhase.Began && next < held.Count) {
+				id = held[next++];
+			} else {
+				while (held.Contains(id) || taken.Contains(id)) {
+					id++;
+				}
+			}
+			taken.Add(id);
+			if (phase != TouchPhase.Ended) {
+				fingers.Add(id);
+			}
 			touches.Add(new Touch {
-				phase = Enum.Parse<TouchPhase>(words[i]),
+				fingerId = id,
+				phase = phase,
 				position = new Vector3(float.Parse(words[i + 1], CultureInfo.InvariantCulture), float.Parse(words[i + 2], CultureInfo.InvariantCulture), 0f)
 			});
 		}

@@ -53,6 +53,9 @@ public class Title_script : MonoBehaviour {
 				// The second fade ends in Full_alpha on the black screen, which loads the game
 				// scene.
 				Black_screen.animation.PlayQueued("Title_Black_screen_ani_B");
+
+				// The title is done: the prompt stays hidden and later taps change nothing.
+				enabled = false;
 			}
 		}
 

@@ -96,6 +96,13 @@ public class JobTests {
 		Assert.True(RearLeft.steerAngle > 0);
 		Play("Ended 221 221", "Began 480 450");
 		Assert.Equal("UI_null", Find<Touch_manager_script>("Touch_manager").Hit_name[0].name);
+		// When the first of two fingers lifts, the other still reaches the button it began on.
+		Play("Began 640 100", "Stationary 640 100 Began 880 100", "Ended 640 100 Stationary 880 100", "Stationary 880 100", "Ended 880 100");
+		AssertTorque(0, 10);
+		// A finger already down when the game starts has no object; the others are still routed.
+		Engine.Load(Scenes.Game);
+		Play("Stationary 480 450 Began 880 100");
+		AssertTorque(20, 0);
 	}
 
 	[Fact]

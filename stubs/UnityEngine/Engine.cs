@@ -43,8 +43,8 @@ namespace UnityEngine {
 		}
 
 		/// <summary>
-		/// One frame with these touches: Start where due, FixedUpdate, Update, coroutines whose wait
-		/// is over, animations, then a level that was asked for.
+		/// One frame with these touches: Start where due, FixedUpdate and Update of enabled scripts,
+		/// coroutines whose wait is over, animations, then a level that was asked for.
 		/// </summary>
 		public static void Frame(params Touch[] touches) {
 			Input.touches = touches;
@@ -56,10 +56,10 @@ namespace UnityEngine {
 				script.started = true;
 				script.Call("Start");
 			}
-			foreach (MonoBehaviour script in Scripts(s => true)) {
+			foreach (MonoBehaviour script in Scripts(s => s.enabled)) {
 				script.Call("FixedUpdate");
 			}
-			foreach (MonoBehaviour script in Scripts(s => true)) {
+			foreach (MonoBehaviour script in Scripts(s => s.enabled)) {
 				script.Call("Update");
 			}
 			foreach (var waiting in routines.ToArray()) {
@@ -114,6 +114,7 @@ namespace UnityEngine {
 	}
 
 	public struct Touch {
+		public int fingerId;
 		public TouchPhase phase;
 		public Vector3 position;
 	}
