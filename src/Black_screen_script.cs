@@ -9,7 +9,7 @@ public class Black_screen_script : UnityEngine.MonoBehaviour
 
 	private void Start()
 	{
-		((UnityEngine.Behaviour)base.collider2D).enabled = false;
+		base.collider2D.enabled = false;
 	}
 
 	private void Update()
@@ -18,7 +18,7 @@ public class Black_screen_script : UnityEngine.MonoBehaviour
 
 	private void Box_open()
 	{
-		((UnityEngine.Behaviour)base.collider2D).enabled = true;
+		base.collider2D.enabled = true;
 		// PlayQueued starts the fade-in only after any clip already playing ends.
 		base.animation.PlayQueued("Black_screen_alpha_ani_A");
 	}
@@ -27,7 +27,7 @@ public class Black_screen_script : UnityEngine.MonoBehaviour
 	{
 		// The collider turns off at once, while the fade-out is only queued.
 		base.animation.PlayQueued("Black_screen_alpha_ani_B");
-		((UnityEngine.Behaviour)base.collider2D).enabled = false;
+		base.collider2D.enabled = false;
 	}
 
 	private void Touch_Began()

@@ -14,19 +14,19 @@ public class No_button_script : UnityEngine.MonoBehaviour
 	private void Box_close()
 	{
 		isActive = false;
-		((UnityEngine.Behaviour)base.collider2D).enabled = false;
+		base.collider2D.enabled = false;
 	}
 
 	private void Box_open_complete()
 	{
 		isActive = true;
-		((UnityEngine.Behaviour)base.collider2D).enabled = true;
+		base.collider2D.enabled = true;
 	}
 
 	private void Start()
 	{
 		isActive = false;
-		((UnityEngine.Behaviour)base.collider2D).enabled = false;
+		base.collider2D.enabled = false;
 	}
 
 	/// <summary>

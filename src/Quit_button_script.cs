@@ -14,13 +14,13 @@ public class Quit_button_script : UnityEngine.MonoBehaviour
 	private void Active_false()
 	{
 		isActive = false;
-		((UnityEngine.Behaviour)base.collider2D).enabled = false;
+		base.collider2D.enabled = false;
 	}
 
 	private void Active_true()
 	{
 		isActive = true;
-		((UnityEngine.Behaviour)base.collider2D).enabled = true;
+		base.collider2D.enabled = true;
 	}
 
 	/// <summary>
@@ -29,7 +29,7 @@ public class Quit_button_script : UnityEngine.MonoBehaviour
 	private void Box_close()
 	{
 		isActive = false;
-		((UnityEngine.Behaviour)base.collider2D).enabled = false;
+		base.collider2D.enabled = false;
 		base.animation.Stop();
 		base.animation.PlayQueued("Quit_button_alpha_ani_B");
 	}
@@ -51,13 +51,13 @@ public class Quit_button_script : UnityEngine.MonoBehaviour
 	private void Box_open_complete()
 	{
 		isActive = true;
-		((UnityEngine.Behaviour)base.collider2D).enabled = true;
+		base.collider2D.enabled = true;
 	}
 
 	private void Start()
 	{
 		isActive = false;
-		((UnityEngine.Behaviour)base.collider2D).enabled = false;
+		base.collider2D.enabled = false;
 	}
 
 	private void Touch_Began()

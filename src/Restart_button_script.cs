@@ -13,20 +13,20 @@ public class Restart_button_script : UnityEngine.MonoBehaviour
 	private void Active_false()
 	{
 		isActive = false;
-		((UnityEngine.Behaviour)base.collider2D).enabled = false;
+		base.collider2D.enabled = false;
 	}
 
 	private void Active_true()
 	{
 		isActive = true;
-		((UnityEngine.Behaviour)base.collider2D).enabled = true;
+		base.collider2D.enabled = true;
 	}
 
 	private void Box_close()
 	{
 		// Input is disabled before the fade-out starts.
 		isActive = false;
-		((UnityEngine.Behaviour)base.collider2D).enabled = false;
+		base.collider2D.enabled = false;
 		base.animation.Stop();
 		base.animation.PlayQueued("Quit_button_alpha_ani_B");
 	}
@@ -46,13 +46,13 @@ public class Restart_button_script : UnityEngine.MonoBehaviour
 	{
 		// isActive and the collider turn on only once the fade-in has finished.
 		isActive = true;
-		((UnityEngine.Behaviour)base.collider2D).enabled = true;
+		base.collider2D.enabled = true;
 	}
 
 	private void Start()
 	{
 		isActive = false;
-		((UnityEngine.Behaviour)base.collider2D).enabled = false;
+		base.collider2D.enabled = false;
 	}
 
 	private void Touch_Began()
