@@ -3,10 +3,6 @@
 /// </summary>
 public class Black_screen_script : UnityEngine.MonoBehaviour
 {
-	public Black_screen_script()
-	{
-	}
-
 	private void Start()
 	{
 		base.collider2D.enabled = false;

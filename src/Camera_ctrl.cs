@@ -23,10 +23,6 @@ public class Camera_ctrl : UnityEngine.MonoBehaviour
 
 	public float pivotValue_C;
 
-	public Camera_ctrl()
-	{
-	}
-
 	private void Start()
 	{
 	}

@@ -6,10 +6,6 @@ public class DOWN_Trigger_ctrl : UnityEngine.MonoBehaviour
 {
 	public UnityEngine.GameObject Fork;
 
-	public DOWN_Trigger_ctrl()
-	{
-	}
-
 	private void OnTriggerEnter(UnityEngine.Collider other)
 	{
 		if (other.gameObject.tag == "Player")

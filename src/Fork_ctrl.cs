@@ -11,10 +11,6 @@ public class Fork_ctrl : UnityEngine.MonoBehaviour
 
 	private bool Down_What;
 
-	public Fork_ctrl()
-	{
-	}
-
 	/// <summary>
 	/// One-off step of 0.01, larger than the 0.007 held step.
 	/// </summary>

@@ -7,10 +7,6 @@ public class No_button_script : UnityEngine.MonoBehaviour
 
 	public UnityEngine.GameObject Question_box;
 
-	public No_button_script()
-	{
-	}
-
 	private void Box_close()
 	{
 		isActive = false;

@@ -37,10 +37,6 @@ public class Player_Ctrl : UnityEngine.MonoBehaviour
 
 	private float RPM_toROT;
 
-	public Player_Ctrl()
-	{
-	}
-
 	private void Awake()
 	{
 		RPM_toROT = 0f;

@@ -7,10 +7,6 @@ public class Props_box_script : UnityEngine.MonoBehaviour
 
 	private bool isLoaded;
 
-	public Props_box_script()
-	{
-	}
-
 	/// <summary>
 	/// Impacts stay silent for the first 2 s after Start.
 	/// </summary>

@@ -7,10 +7,6 @@ public class Props_drum_script : UnityEngine.MonoBehaviour
 
 	private bool isLoaded;
 
-	public Props_drum_script()
-	{
-	}
-
 	private void Awake()
 	{
 		// Lowers the local center of mass by 0.1 before Start.

@@ -7,10 +7,6 @@ public class Props_hugebox_script : UnityEngine.MonoBehaviour
 
 	private bool isLoaded;
 
-	public Props_hugebox_script()
-	{
-	}
-
 	private void Awake()
 	{
 		// Lowers the local center of mass by 0.1 before Start.

@@ -1,9 +1,5 @@
 public class Props_manager : UnityEngine.MonoBehaviour
 {
-	public Props_manager()
-	{
-	}
-
 	private void Awake()
 	{
 		// Needs a Rigidbody on the same object. Lowers its center of mass by 0.1.

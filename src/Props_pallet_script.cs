@@ -7,10 +7,6 @@ public class Props_pallet_script : UnityEngine.MonoBehaviour
 
 	private bool isLoaded;
 
-	public Props_pallet_script()
-	{
-	}
-
 	private void Awake()
 	{
 		// Lowers the local center of mass by 0.1 before Start.

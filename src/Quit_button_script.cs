@@ -7,10 +7,6 @@ public class Quit_button_script : UnityEngine.MonoBehaviour
 
 	public UnityEngine.GameObject Question_box;
 
-	public Quit_button_script()
-	{
-	}
-
 	private void Active_false()
 	{
 		isActive = false;

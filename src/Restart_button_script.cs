@@ -6,10 +6,6 @@ public class Restart_button_script : UnityEngine.MonoBehaviour
 {
 	private bool isActive;
 
-	public Restart_button_script()
-	{
-	}
-
 	private void Active_false()
 	{
 		isActive = false;
