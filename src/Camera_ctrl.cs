@@ -38,13 +38,11 @@ public class Camera_ctrl : UnityEngine.MonoBehaviour
 		Cam_pivot_boxA.LookAt(base.transform);
 		Cam_pivot_boxB.position = Cam_pivot_boxA.position;
 		Cam_pivot_boxB.position -= Cam_pivot_boxA.right * pivotValue_B;
-		UnityEngine.Vector3 cameraPosition = MainCamera.position;
-		UnityEngine.Vector3 upOffset = Cam_pivot_boxB.up * pivotValue_C;
 		// In FixedUpdate, deltaTime is the fixed step. At 0.02 s the factor is 1.06, which Lerp
-		// clamps to 1, so the result equals upOffset.
-		UnityEngine.Vector3 smoothedOffset = UnityEngine.Vector3.Lerp(cameraPosition, upOffset, UnityEngine.Time.deltaTime * 53f);
+		// clamps to 1, so the result equals pivot B's up times pivotValue_C.
+		UnityEngine.Vector3 smoothedOffset = UnityEngine.Vector3.Lerp(MainCamera.position, Cam_pivot_boxB.up * pivotValue_C, UnityEngine.Time.deltaTime * 53f);
 		MainCamera.position = Cam_pivot_boxB.position;
-		MainCamera.position = MainCamera.position + smoothedOffset;
+		MainCamera.position += smoothedOffset;
 		// Aims at Look_at_point, not at the followed object.
 		MainCamera.LookAt(Look_at_point);
 	}
