@@ -7,9 +7,9 @@ public class Fork_ctrl : UnityEngine.MonoBehaviour
 
 	public DOWN_ForkCheck down_forkCheck;
 
-	private bool Up_What;
+	private bool Up_Held;
 
-	private bool Down_What;
+	private bool Down_Held;
 
 	/// <summary>
 	/// One-off step of 0.01, larger than the 0.007 held step.
@@ -24,12 +24,12 @@ public class Fork_ctrl : UnityEngine.MonoBehaviour
 
 	private void Down_No()
 	{
-		Down_What = false;
+		Down_Held = false;
 	}
 
 	private void Down_Yes()
 	{
-		Down_What = true;
+		Down_Held = true;
 	}
 
 	/// <summary>
@@ -37,11 +37,11 @@ public class Fork_ctrl : UnityEngine.MonoBehaviour
 	/// </summary>
 	private void FixedUpdate()
 	{
-		if (Up_What && up_forkCheck == UP_ForkCheck.Fork_UP_ON)
+		if (Up_Held && up_forkCheck == UP_ForkCheck.Fork_UP_ON)
 		{
 			base.transform.Translate(0f, 0.007f, 0f);
 		}
-		if (Down_What && down_forkCheck == DOWN_ForkCheck.Fork_DOWN_ON)
+		if (Down_Held && down_forkCheck == DOWN_ForkCheck.Fork_DOWN_ON)
 		{
 			base.transform.Translate(0f, -0.007f, 0f);
 		}
@@ -49,8 +49,8 @@ public class Fork_ctrl : UnityEngine.MonoBehaviour
 
 	private void Start()
 	{
-		Up_What = false;
-		Down_What = false;
+		Up_Held = false;
+		Down_Held = false;
 	}
 
 	private void Up_Lift()
@@ -63,11 +63,11 @@ public class Fork_ctrl : UnityEngine.MonoBehaviour
 
 	private void Up_No()
 	{
-		Up_What = false;
+		Up_Held = false;
 	}
 
 	private void Up_Yes()
 	{
-		Up_What = true;
+		Up_Held = true;
 	}
 }
