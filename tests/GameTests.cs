@@ -5,10 +5,10 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// One test a job of shared/GAME.md, through the scenes that the start builds and the touches it
-/// reads, then the branches those jobs rest on.
+/// One test for each thing the game does, through the scenes that the start builds and the
+/// touches it reads, then the branches those rest on.
 /// </summary>
-public class JobTests {
+public class GameTests {
 	static readonly string[] Wheels = { "Wheel_FL", "Wheel_FR", "Wheel_BL", "Wheel_BR" };
 
 	// The finger once round the steering wheel's centre (150, 150), counter-clockwise.
